@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class General : MonoBehaviour {
+
+	// The level's kill score.
+	public static int score;
+
+	void Awake () {
+		score = 0;
+	}
+}
