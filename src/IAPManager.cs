@@ -131,6 +131,8 @@ public class IAPManager : MonoBehaviour, IStoreListener
             PlayerPrefs.SetInt("Level16", 1);
             PlayerPrefs.SetInt("Level17", 1);
             PlayerPrefs.SetInt("Level18", 1);
+            PlayerPrefs.SetInt("Level19", 1);
+            PlayerPrefs.SetInt("Level20", 1);
         }
         else if(string.Equals(args.purchasedProduct.definition.id, iap_cash500, System.StringComparison.Ordinal))
         {
