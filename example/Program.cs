@@ -15,6 +15,10 @@ static class Program {
 		int i = 0;
 		for (; i < args.Length && args [i].Contains ('='); i++) {
 			string[] saved = args [i].Split ('=', 2);
+			if (saved [0] == "ADSUNLOCK" || saved [0] == "UNLOCKLEVELS") {
+				Console.WriteLine (saved [0] + " is set only by a purchase, and the store answers unpaid");
+				return 1;
+			}
 			if (int.TryParse (saved [1], NumberStyles.Integer, CultureInfo.InvariantCulture, out int n)) {
 				PlayerPrefs.SetInt (saved [0], n);
 			} else if (float.TryParse (saved [1], NumberStyles.Float, CultureInfo.InvariantCulture, out float f)) {

@@ -1,6 +1,7 @@
 using System.Linq;
 using System.Reflection;
 using UnityEngine;
+using UnityEngine.Purchasing;
 using Xunit;
 
 [assembly: CollectionBehavior (DisableTestParallelization = true)]
@@ -36,6 +37,11 @@ public class Fresh {
 
 	protected static T Find<T> () {
 		return Engine.objects.Select (o => o.GetComponent<T> ()).First (c => c != null);
+	}
+
+	// A purchase delivered by the test's own call; the store stand-in answers every other unpaid.
+	protected static PurchaseProcessingResult Deliver (string id) {
+		return Find<IAPManager> ().ProcessPurchase (new PurchaseEventArgs (new Product (id, ProductType.Consumable)));
 	}
 
 	protected static MainMenuScript Menu { get { return (MainMenuScript) Scenes.script; } }

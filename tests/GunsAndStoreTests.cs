@@ -86,10 +86,6 @@ public class GunsAndStoreTests : Fresh {
 		Assert.Equal (0, PlayerPrefs.GetInt ("ADSUNLOCK") + PlayerPrefs.GetInt ("UNLOCKLEVELS") + PlayerPrefs.GetInt ("cash"));
 	}
 
-	static PurchaseProcessingResult Deliver (string id) {
-		return Find<IAPManager> ().ProcessPurchase (new PurchaseEventArgs (new Product (id, ProductType.Consumable)));
-	}
-
 	[Fact]
 	public void P2_PurchaseDelivery () {
 		Scenes.Open ("Menu");

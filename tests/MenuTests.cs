@@ -229,9 +229,11 @@ public class MenuTests : Fresh {
 
 	[Fact]
 	public void M10_BoughtItems () {
-		PlayerPrefs.SetInt ("ADSUNLOCK", 1);
-		PlayerPrefs.SetInt ("UNLOCKLEVELS", 1);
 		Scenes.Open ("Menu");
+		Assert.True (Menu.adsbutton.activeSelf && Menu.levelsunlockbutton.activeSelf);
+		Deliver ("remove_ads");
+		Deliver ("unlock_levels");
+		Engine.Frame ();
 		Assert.False (Menu.adsbutton.activeSelf || Menu.levelsunlockbutton.activeSelf);
 		Do ("Play", "Levels", "ModeNext", "backtomode");
 		Assert.False (Banner);
