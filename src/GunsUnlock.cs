@@ -41,7 +41,7 @@ public class GunsUnlock : MonoBehaviour
 	// Use this for initialization
     void Start()
     {
-        PlayerPrefs.SetInt("selectedgun", 1);
+        PlayerPrefs.SetInt("selectedgun", PlayerPrefs.GetInt("selectedgun", 1));
         PlayerPrefs.SetInt("gun1", 1);
     }
 

@@ -45,7 +45,7 @@ public class Leve1_part2 : MonoBehaviour {
 			}
 		
 
-			if (initial == distance)
+			if (initial >= distance)
 			{
 				distancetraveled = initial;
 			}

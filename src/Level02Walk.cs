@@ -51,7 +51,7 @@ public class Level02Walk : MonoBehaviour {
 
 			if (timerdelay > 0) {
 
-				timerdelay -= Time.deltaTime;
+				timerdelay -= 0.5f;
 			}
 
 			if (timerdelay <= 0) {

@@ -28,7 +28,7 @@ public class Level1 : MonoBehaviour {
 
 		distance = Vector3.Distance (target.transform.position, destination.transform.position);
 
-		if (distance < 2) {
+		if (distance < 2 && !escape) {
 			escape = true;
 			LevelFailed ();
 			target.SetActive (false);

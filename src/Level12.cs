@@ -41,7 +41,7 @@ public class Level12 : MonoBehaviour {
 
 			Debug.Log ("over");
 		}
-		if (distance <= 1) {
+		if (distance <= 1 && !escape) {
 			escape = true;
 			LevelFailed ();
 			Target.SetActive (false);

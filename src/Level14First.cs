@@ -38,7 +38,7 @@ public class Level14First : MonoBehaviour {
 
         distanceover = Vector3.Distance(car.transform.position, endpoint.transform.position);
 
-        if (distanceover < 4.5)
+        if (distanceover < 4.5 && !escape)
         {
             escape = true;
             LevelFailed();

@@ -826,7 +826,7 @@ public class MainMenuScript : MonoBehaviour
             leveltoload = 1;
             modetitel.text = "Survival";
 			modedetails.text = "<color=red>No  time  limit</color>,  Survie  the  incoming  enemies  for  as  long  as  you  can !!!";
-            FreeScore.enabled = true;
+            SurvivalTimer.enabled = true;
             survivalbutton.GetComponent<Image>().color = new Color32(100, 255, 255, 255);
 
             highscoretitle.enabled = true;
@@ -840,6 +840,7 @@ public class MainMenuScript : MonoBehaviour
         else
         {
             survivalbutton.GetComponent<Image>().color = Color.white;
+            SurvivalTimer.enabled = false;
         }
 
 
@@ -1406,7 +1407,7 @@ public class MainMenuScript : MonoBehaviour
     public void modeback()
     {
         buttonSound.GetComponent<AudioSource>().Play();
-        if (counter == 1)
+        if (counter <= 1)
         {
             counter = 1;
         }
@@ -1462,7 +1463,7 @@ public class MainMenuScript : MonoBehaviour
     public void LevelCounterPrevious()
     {
         buttonSound.GetComponent<AudioSource>().Play();
-        if (levelcounter == 1)
+        if (levelcounter <= 1)
         {
             levelcounter = 1;
         }

@@ -64,6 +64,8 @@ public class GunsAndStoreTests : Fresh {
 		Assert.True (guns.play.activeSelf);
 		Do ("Previous");
 		Assert.False (guns.play.activeSelf);
+		Scenes.Open ("Menu");
+		Assert.Equal (2, PlayerPrefs.GetInt ("selectedgun"));
 	}
 
 	[Fact]

@@ -49,7 +49,7 @@ public class LevelTests : Fresh {
 		AssertCompletesAt (10);
 		Assert.Equal (1, girl.GetComponent<BezierMover> ().speed);
 		Assert.True (girl.GetComponent<Animation> ().IsPlaying ("walk"));
-		Do ("shot", "wait:16");
+		Do ("shot", "wait:1");
 		Assert.Equal (2, girl.GetComponent<BezierMover> ().speed);
 		Assert.True (girl.GetComponent<Animation> ().IsPlaying ("run"));
 		Assert.False (Gui.failpanel.activeSelf);
