@@ -23,15 +23,15 @@ public class GunsUnlock : MonoBehaviour
 
     public Text cash;
 
-    public UnityEngine.UI.Image damage;
+    public Image damage;
 
-    public UnityEngine.UI.Image range;
+    public Image range;
 
-    public UnityEngine.UI.Image shot;
+    public Image shot;
 
-    public UnityEngine.UI.Image scope;
+    public Image scope;
 
-    public UnityEngine.UI.Image ptani;
+    public Image ptani;
 
     public Image selected;
 

@@ -20,7 +20,7 @@ public class Level02Walk : MonoBehaviour {
 	escape = false;
 
 
-		InvokeRepeating ("_Update", 1, (0.5f));
+		InvokeRepeating ("_Update", 1, 0.5f);
 
 
 
@@ -80,10 +80,10 @@ public class Level02Walk : MonoBehaviour {
 
 	}
 
-	void OnTriggerEnter(Collider car)
+	void OnTriggerEnter(Collider col)
 	{
 
-		if (car.tag == "stopper") {
+		if (col.tag == "stopper") {
 
 			escape = true;
 			Girl.SetActive (false);

@@ -17,7 +17,7 @@ public class Level1 : MonoBehaviour {
 		escape = false;
 
 
-		InvokeRepeating ("_Update", 1, (0.5f));
+		InvokeRepeating ("_Update", 1, 0.5f);
 
 
 

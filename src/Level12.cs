@@ -20,7 +20,7 @@ public class Level12 : MonoBehaviour {
 		escape = false;
 
 
-		InvokeRepeating ("_Update", 1, (0.5f));
+		InvokeRepeating ("_Update", 1, 0.5f);
 
 
 
@@ -64,10 +64,10 @@ public class Level12 : MonoBehaviour {
 
 	}
 
-	void OnTriggerEnter(Collider col4)
+	void OnTriggerEnter(Collider col)
 	{
 
-		if (col4.tag == "stop") {
+		if (col.tag == "stop") {
 
 			car.GetComponent<BezierMover> ().enabled = false;
 

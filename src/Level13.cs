@@ -85,7 +85,7 @@ public class Level13 : MonoBehaviour {
 		if (Enemy) {
 
 			Enemy.GetComponent<Attackers> ().enabled = true;
-			Enemy.GetComponent<UnityEngine.AI.NavMeshAgent> ().enabled = true;
+			Enemy.GetComponent<NavMeshAgent> ().enabled = true;
 			Enemy.GetComponent<Mover> ().enabled = true;
 			Enemy.GetComponent<NavMeshAgent> ().speed = 1;
 		}

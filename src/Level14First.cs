@@ -23,7 +23,7 @@ public class Level14First : MonoBehaviour {
 		escape = false;
 
 
-		InvokeRepeating ("_Update", 1, (0.5f));
+		InvokeRepeating ("_Update", 1, 0.5f);
         car.GetComponent<BezierMover>().speed = 3;
 
 
