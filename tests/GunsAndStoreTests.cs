@@ -5,7 +5,7 @@ using Xunit;
 public class GunsAndStoreTests : Fresh {
 
 	[Fact]
-	public void G1_BrowsingGuns () {
+	public void BrowsingGuns () {
 		PlayerPrefs.SetInt ("cash", 500);
 		Scenes.Open ("Menu");
 		var guns = Find<GunsUnlock> ();
@@ -25,7 +25,7 @@ public class GunsAndStoreTests : Fresh {
 	}
 
 	[Fact]
-	public void G2_BuyingAGun () {
+	public void BuyingAGun () {
 		PlayerPrefs.SetInt ("cash", 30000);
 		Scenes.Open ("Menu");
 		Do ("Next", "Next", "Buy");
@@ -51,7 +51,7 @@ public class GunsAndStoreTests : Fresh {
 	}
 
 	[Fact]
-	public void G3_SelectingAGun () {
+	public void SelectingAGun () {
 		PlayerPrefs.SetInt ("gun2", 1);
 		Scenes.Open ("Menu");
 		var guns = Find<GunsUnlock> ();
@@ -69,14 +69,14 @@ public class GunsAndStoreTests : Fresh {
 	}
 
 	[Fact]
-	public void G4_Starting () {
+	public void StartingWithTheSelectedGun () {
 		Scenes.Open ("Menu");
 		Do ("Play", "Levels", "ModeNext", "one", "MainPLayButton", "FinallyPLay");
 		Assert.Equal (21, Application.requestedLevel);
 	}
 
 	[Fact]
-	public void P1_StoreStartAndPurchase () {
+	public void StoreStartAndPurchase () {
 		Scenes.Load ("Menu");
 		Do ("PurchaseCash500");
 		Assert.Empty (UnityPurchasing.store.asked);
@@ -89,7 +89,7 @@ public class GunsAndStoreTests : Fresh {
 	}
 
 	[Fact]
-	public void P2_PurchaseDelivery () {
+	public void PurchaseDelivery () {
 		Scenes.Open ("Menu");
 		Assert.Equal (PurchaseProcessingResult.Complete, Deliver ("remove_ads"));
 		Assert.Equal (1, PlayerPrefs.GetInt ("ADSUNLOCK"));

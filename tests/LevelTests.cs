@@ -14,7 +14,7 @@ public class LevelTests : Fresh {
 	}
 
 	[Fact]
-	public void L1_Level1 () {
+	public void PlayingLevel1 () {
 		Scenes.Open ("Level1");
 		var level = (Level1) Scenes.script;
 		AssertCompletesAt (10);
@@ -27,7 +27,7 @@ public class LevelTests : Fresh {
 	}
 
 	[Fact]
-	public void L2_Leve1_part2 () {
+	public void PlayingLeve1_part2 () {
 		Scenes.Open ("Leve1_part2");
 		var level = (Leve1_part2) Scenes.script;
 		Assert.Equal (0.05f, Time.timeScale);
@@ -43,7 +43,7 @@ public class LevelTests : Fresh {
 	}
 
 	[Fact]
-	public void L3_Level02Walk () {
+	public void PlayingLevel02Walk () {
 		Scenes.Open ("Level02Walk");
 		var girl = ((Level02Walk) Scenes.script).Girl;
 		AssertCompletesAt (10);
@@ -71,7 +71,7 @@ public class LevelTests : Fresh {
 	}
 
 	[Fact]
-	public void L4_Level10 () {
+	public void PlayingLevel10 () {
 		Scenes.Load ("Level10");
 		GuiScript.failed = GuiScript.completed = true;
 		Engine.Frame ();
@@ -98,7 +98,7 @@ public class LevelTests : Fresh {
 	}
 
 	[Fact]
-	public void L5_Level11 () {
+	public void PlayingLevel11 () {
 		Scenes.Open ("Level11");
 		var l = (Level11) Scenes.script;
 		AssertEnemiesAttack (new[] { l.enemy1, l.enemy2, l.enemy3, l.enemy4, l.enemy5, l.enemy6 });
@@ -106,7 +106,7 @@ public class LevelTests : Fresh {
 	}
 
 	[Fact]
-	public void L6_Level12 () {
+	public void PlayingLevel12 () {
 		Scenes.Open ("Level12");
 		var level = (Level12) Scenes.script;
 		Do ("wait:3", "trigger:stop");
@@ -123,7 +123,7 @@ public class LevelTests : Fresh {
 	}
 
 	[Fact]
-	public void L7_Level13 () {
+	public void PlayingLevel13 () {
 		Scenes.Open ("Level13");
 		var l = (Level13) Scenes.script;
 		AssertEnemiesAttack (new[] { l.enemy1, l.enemy2, l.enemy3, l.enemy4, l.enemy5, l.enemy6, l.enemy7, l.enemy8, l.enemy9, l.enemy10 });
@@ -140,7 +140,7 @@ public class LevelTests : Fresh {
 	}
 
 	[Fact]
-	public void L8_Level14First () {
+	public void PlayingLevel14First () {
 		Scenes.Open ("Level14First");
 		var level = (Level14First) Scenes.script;
 		var car = level.car.GetComponent<BezierMover> ();
@@ -167,7 +167,7 @@ public class LevelTests : Fresh {
 	}
 
 	[Fact]
-	public void L9_Level14Second () {
+	public void PlayingLevel14Second () {
 		Scenes.Open ("Level14Second");
 		var level = (Level14Second) Scenes.script;
 		var car = level.car.GetComponent<BezierMover> ();

@@ -5,7 +5,7 @@ using Xunit;
 public class MenuTests : Fresh {
 
 	[Fact]
-	public void M1_OpeningTheMenu () {
+	public void OpeningTheMenu () {
 		PlayerPrefs.SetInt ("cash", 700);
 		Scenes.Load ("Menu");
 		Time.timeScale = 0;
@@ -39,7 +39,7 @@ public class MenuTests : Fresh {
 	}
 
 	[Fact]
-	public void M1_LevelsMenuEnablesTheScrollAndHidesTheBanner () {
+	public void LevelsMenuEnablesTheScrollAndHidesTheBanner () {
 		MainMenuScript.levelsMenu = true;
 		Scenes.Load ("Menu");
 		Menu.scroll.GetComponent<ScrollRect> ().enabled = false;
@@ -50,7 +50,7 @@ public class MenuTests : Fresh {
 	}
 
 	[Fact]
-	public void M2_RewardCountdowns () {
+	public void RewardCountdowns () {
 		PlayerPrefs.SetInt ("firsttimer", 1);
 		PlayerPrefs.SetFloat ("statictimer", 2);
 		PlayerPrefs.SetFloat ("rewardedtimer", 7);
@@ -80,7 +80,7 @@ public class MenuTests : Fresh {
 	}
 
 	[Fact]
-	public void M3_ChoosingAMode () {
+	public void ChoosingAMode () {
 		PlayerPrefs.SetInt ("FreeScore", 1234);
 		PlayerPrefs.SetFloat ("Timer", 42.7f);
 		Scenes.Open ("Menu");
@@ -111,7 +111,7 @@ public class MenuTests : Fresh {
 	}
 
 	[Fact]
-	public void M4_ChoosingAMission () {
+	public void ChoosingAMission () {
 		PlayerPrefs.SetInt ("Level2", 1);
 		Scenes.Open ("Menu");
 		Do ("Play", "Levels", "ModeNext", "LevelCounternext");
@@ -156,7 +156,7 @@ public class MenuTests : Fresh {
 	}
 
 	[Fact]
-	public void M5_MovingBetweenScreens () {
+	public void MovingBetweenScreens () {
 		Scenes.Open ("Menu");
 		Do ("Play", "Levels", "ModeNext", "one", "MainPLayButton");
 		Assert.True (Menu.gunsui.activeSelf);
@@ -176,7 +176,7 @@ public class MenuTests : Fresh {
 	}
 
 	[Fact]
-	public void M6_SettingsAndVolume () {
+	public void SettingsAndVolume () {
 		Scenes.Open ("Menu");
 		Do ("Settings");
 		Assert.True (Menu.settingsui.activeSelf);
@@ -187,7 +187,7 @@ public class MenuTests : Fresh {
 	}
 
 	[Fact]
-	public void M7_Quitting () {
+	public void Quitting () {
 		Scenes.Open ("Menu");
 		Do ("QuitButton");
 		Assert.True (Menu.QuitUI.activeSelf);
@@ -202,7 +202,7 @@ public class MenuTests : Fresh {
 	}
 
 	[Fact]
-	public void M8_Links () {
+	public void Links () {
 		Scenes.Open ("Menu");
 		string[][] links = {
 			new[] { "MoreGamesButton", "apps/dev?id=" }, new[] { "ad1Button", "othergame.one" },
@@ -215,7 +215,7 @@ public class MenuTests : Fresh {
 	}
 
 	[Fact]
-	public void M9_ShopAndRewardPanels () {
+	public void ShopAndRewardPanels () {
 		Scenes.Open ("Menu");
 		Do ("shop");
 		Assert.True (Menu.cashpanel.activeSelf);
@@ -228,7 +228,7 @@ public class MenuTests : Fresh {
 	}
 
 	[Fact]
-	public void M10_BoughtItems () {
+	public void BoughtItems () {
 		Scenes.Open ("Menu");
 		Assert.True (Menu.adsbutton.activeSelf && Menu.levelsunlockbutton.activeSelf);
 		Deliver ("remove_ads");
@@ -240,7 +240,7 @@ public class MenuTests : Fresh {
 	}
 
 	[Fact]
-	public void M11_BackFromALevel () {
+	public void BackFromALevel () {
 		Scenes.Open ("Level1");
 		Do ("Next");
 		Assert.Equal (0, Application.requestedLevel);
